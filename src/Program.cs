@@ -21,10 +21,9 @@ namespace IBatisNetApp
             #region DataTable操作
             DataTable dt = ServiceFactory.CreatePersonService().GetDTPerson(id);
             var count = dt.Rows.Count;//行数
-            for (int i = 0; i < dt.Columns.Count; i++)
+            for (int i = 0; count > 0 && i < dt.Columns.Count; i++)
             {
-                // Prints the last row only; with an empty table, count is 0 and Rows[-1] throws,
-                // so this step assumes the query returned at least one row.
+                // Prints the last row only; an empty table prints nothing.
                 Console.WriteLine(string.Format("{0}:{1}", dt.Columns[i].ColumnName, dt.Rows[count - 1][i]));
             }
             Console.WriteLine(Environment.NewLine);
