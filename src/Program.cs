@@ -33,16 +33,16 @@ namespace IBatisNetApp
             #region DataTable操作带OUTPUT参数
             // Both output parameters are seeded with 0 so they exist in the argument set; the
             // values that come back replace these.
-            Hashtable args1 = new Hashtable();
-            args1.Add("MaxWeight", 0);
-            args1.Add("MinHeight", 0);
-            args1.Add("Id", id);
+            Hashtable procedureArgs = new Hashtable();
+            procedureArgs.Add("MaxWeight", 0);
+            procedureArgs.Add("MinHeight", 0);
+            procedureArgs.Add("Id", id);
             // Only keys listed here are treated as output parameters; Id stays an input.
             IDictionary<string, ParameterDirection> output = new Dictionary<string, ParameterDirection>();
             output.Add("MaxWeight", ParameterDirection.Output);
             output.Add("MinHeight", ParameterDirection.Output);
             Hashtable outputValues = null;
-            dt = ServiceFactory.CreatePersonService().GetOutDTPerson(args1, output, ref outputValues);
+            dt = ServiceFactory.CreatePersonService().GetOutDTPerson(procedureArgs, output, ref outputValues);
             // outputValues stays null unless the call assigns it through ref, so the loop is
             // skipped in that case.
             if (outputValues != null)
